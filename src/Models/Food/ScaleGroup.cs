@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using Selvevel.Food.Shared.Models;
+
+namespace Selvevel.Food.Shared.Models;
+
+public class ScaleGroup : ScaleGroupBase
+{
+    public int Id { get; set; }
+
+    public List<Scale> Scales { get; set; } = new List<Scale>();
+}

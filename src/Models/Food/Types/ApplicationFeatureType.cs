@@ -1,0 +1,9 @@
+namespace Selvevel.Food.Shared.Models;
+
+public enum ApplicationFeatureType
+{
+    Sales,
+    Purchase,
+    Inventory,
+    Chauffeur
+}

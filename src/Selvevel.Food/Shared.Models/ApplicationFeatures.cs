@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace Selvevel.Food.Shared.Models
+{
+    public static class ApplicationFeatures
+    {
+        private static IReadOnlyCollection<ApplicationFeature> features;
+
+        public static IReadOnlyCollection<ApplicationFeature> Features
+        {
+            get
+            {
+                if (ApplicationFeatures.features == null)
+                    ApplicationFeatures.features = (IReadOnlyCollection<ApplicationFeature>) new ReadOnlyCollection<ApplicationFeature>((IList<ApplicationFeature>) new List<ApplicationFeature>()
+                    {
+                        new ApplicationFeature(ApplicationFeatureType.Sales),
+                        new ApplicationFeature(ApplicationFeatureType.Purchase),
+                        new ApplicationFeature(ApplicationFeatureType.Inventory),
+                        new ApplicationFeature(ApplicationFeatureType.Chauffeur)
+                    });
+                return ApplicationFeatures.features;
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Selvevel.Food.Shared.Models
+{
+    public static class AttributeExtensions
+    {
+        public static string GetValue(
+            this IEnumerable<Selvevel.Shared.Models.AttributeDataFoundation> attributes,
+            string key,
+            string defaultValue,
+            StringComparison keyComparisonType = StringComparison.OrdinalIgnoreCase)
+        {
+            return attributes.FirstOrDefault<Selvevel.Shared.Models.AttributeDataFoundation>((Func<Selvevel.Shared.Models.AttributeDataFoundation, bool>) (a => a.Key.Equals(key, keyComparisonType)))?.Value ?? defaultValue;
+        }
+    }
+}

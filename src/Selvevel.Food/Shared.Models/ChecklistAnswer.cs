@@ -1,0 +1,6 @@
+namespace Selvevel.Food.Shared.Models
+{
+    public class ChecklistAnswer : Selvevel.Shared.Models.ChecklistAnswerFoundation
+    {
+    }
+}

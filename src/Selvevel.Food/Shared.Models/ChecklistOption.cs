@@ -1,0 +1,6 @@
+namespace Selvevel.Food.Shared.Models
+{
+    public class ChecklistOption : Selvevel.Shared.Models.ChecklistOptionFoundation
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Linq.Expressions;
+
+namespace Selvevel.Food.Shared.Models
+{
+    public static class KeyFilter
+    {
+        public static Expression<Func<T, bool>> Create<T>(
+            Expression<Func<T, int?>> keyProperty,
+            int keyValue)
+        {
+            if (keyProperty == null)
+                throw new ArgumentNullException(nameof (keyProperty));
+            return KeyFilter.Create<T>(ExpressionHelpers.GetMemberName(keyProperty.Body), keyValue);
+        }
+
+        public static Expression<Func<T, bool>> Create<T>(string memberName, int keyValue)
+        {
+            ParameterExpression left = Expression.Parameter(typeof (T), "entity");
+            return Expression.Lambda<Func<T, bool>>((System.Linq.Expressions.Expression) Expression.Equal((System.Linq.Expressions.Expression) Expression.Property((System.Linq.Expressions.Expression) left, memberName), (System.Linq.Expressions.Expression) Expression.Convert((System.Linq.Expressions.Expression) Expression.Constant((object) keyValue), typeof (int?))), left);
+        }
+    }
+}
