@@ -1,0 +1,5 @@
+namespace Selvevel.Food.Shared.Models;
+
+public class PaymentCondition
+{
+}

@@ -1,0 +1,8 @@
+namespace Selvevel.Shared.Models;
+
+/// <summary>
+/// Shared foundation of a checklist answer.
+/// </summary>
+public class ChecklistAnswerFoundation : ModelBase
+{
+}

@@ -1,0 +1,8 @@
+namespace Selvevel.Shared.Models;
+
+/// <summary>
+/// Shared foundation of a checklist option.
+/// </summary>
+public class ChecklistOptionFoundation : ModelBase
+{
+}

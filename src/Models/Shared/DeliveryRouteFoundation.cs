@@ -1,0 +1,8 @@
+namespace Selvevel.Shared.Models;
+
+/// <summary>
+/// Shared foundation of a delivery route.
+/// </summary>
+public class DeliveryRouteFoundation : ModelBase
+{
+}

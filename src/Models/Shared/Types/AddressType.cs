@@ -1,0 +1,9 @@
+namespace Selvevel.Shared.Enums;
+
+public enum AddressType
+{
+    Undefined,
+    General,
+    Visit,
+    ConstructionSite,
+}

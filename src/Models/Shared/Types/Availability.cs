@@ -1,0 +1,5 @@
+namespace Selvevel.Shared.Enums;
+
+public enum Availability
+{
+}

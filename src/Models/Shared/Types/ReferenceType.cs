@@ -1,0 +1,9 @@
+namespace Selvevel.Shared.Enums;
+
+public enum ReferenceType
+{
+    Delivery,
+    PackingSlip,
+    PurchaseOrder,
+    SalesOrder,
+}
