@@ -458,7 +458,7 @@ namespace Selvevel.Food.Shared.Models
                 GetAddress(AddressType.ConstructionSite) ??
                 Addresses.FirstOrDefault();
 
-            return address == null ? null : address.Address.Country;
+            return address == null ? null : address.Address?.Country;
 
             CustomerAddressBinding GetAddress(AddressType type)
                 => Addresses.FirstOrDefault(a => a.Type == type);

@@ -31,5 +31,9 @@ public class CustomerTests
 
         customer.Addresses.Add(Binding("DE", AddressType.ConstructionSite));
         Assert.Equal("DE", customer.GetCountry());
+
+        var boundById = new Customer();
+        boundById.Addresses.Add(new CustomerAddressBinding(5, AddressType.Visit));
+        Assert.Null(boundById.GetCountry());
     }
 }
