@@ -13,7 +13,7 @@ namespace Selvevel.Food.Shared.Models
             this.Feature = feature;
             if (subFeatures == null)
                 return;
-            this.SubFeatures = (IReadOnlyCollection<ApplicationFeatureType>) new ReadOnlyCollection<ApplicationFeatureType>((IList<ApplicationFeatureType>) subFeatures.ToList<ApplicationFeatureType>());
+            this.SubFeatures = new ReadOnlyCollection<ApplicationFeatureType>(subFeatures.ToList());
         }
 
         public ApplicationFeatureType Feature { get; }

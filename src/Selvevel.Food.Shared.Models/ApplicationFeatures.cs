@@ -12,7 +12,7 @@ namespace Selvevel.Food.Shared.Models
             get
             {
                 if (ApplicationFeatures.features == null)
-                    ApplicationFeatures.features = (IReadOnlyCollection<ApplicationFeature>) new ReadOnlyCollection<ApplicationFeature>((IList<ApplicationFeature>) new List<ApplicationFeature>()
+                    ApplicationFeatures.features = new ReadOnlyCollection<ApplicationFeature>(new List<ApplicationFeature>()
                     {
                         new ApplicationFeature(ApplicationFeatureType.Sales),
                         new ApplicationFeature(ApplicationFeatureType.Purchase),

@@ -21,7 +21,7 @@ namespace Selvevel.Food.Shared.Models
 
         public void SetValue(object value)
         {
-            base.Value = (value != null ? value.ToString() : (string) null) ?? string.Empty;
+            base.Value = value?.ToString() ?? string.Empty;
         }
 
         public static AttributeData Create(
@@ -33,7 +33,7 @@ namespace Selvevel.Food.Shared.Models
             if (keyProperty == null)
                 throw new ArgumentNullException(nameof (keyProperty));
             AttributeData attributeData = new AttributeData(key, value);
-            typeof (AttributeData).GetProperty(ExpressionHelpers.GetMemberName(keyProperty.Body))?.SetValue((object) attributeData, (object) relatedId);
+            typeof (AttributeData).GetProperty(ExpressionHelpers.GetMemberName(keyProperty.Body))?.SetValue(attributeData, relatedId);
             return attributeData;
         }
 

@@ -12,7 +12,7 @@ namespace Selvevel.Food.Shared.Models
             string defaultValue,
             StringComparison keyComparisonType = StringComparison.OrdinalIgnoreCase)
         {
-            return attributes.FirstOrDefault<Selvevel.Shared.Models.AttributeDataFoundation>((Func<Selvevel.Shared.Models.AttributeDataFoundation, bool>) (a => a.Key.Equals(key, keyComparisonType)))?.Value ?? defaultValue;
+            return attributes.FirstOrDefault(a => a.Key.Equals(key, keyComparisonType))?.Value ?? defaultValue;
         }
     }
 }

@@ -14,37 +14,37 @@ namespace Selvevel.Food.Shared.Models
             int length = Marshal.SizeOf(typeof (T));
             if (data.Length % length != 0)
                 throw new InvalidOperationException($"Expected the length of data to be a multiple of {length}.");
-            List<T> objList = new List<T>(data.Length / length);
+            List<T> values = new List<T>(data.Length / length);
             for (int startIndex = 0; startIndex < data.Length; startIndex += length)
             {
-                byte[] numArray = data.Slice(startIndex, length).ToArray();
-                GCHandle gcHandle = GCHandle.Alloc((object) numArray, GCHandleType.Pinned);
+                byte[] bytes = data.Slice(startIndex, length).ToArray();
+                GCHandle gcHandle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
                 T structure = (T) Marshal.PtrToStructure(gcHandle.AddrOfPinnedObject(), typeof (T));
                 gcHandle.Free();
-                objList.Add(structure);
+                values.Add(structure);
             }
-            return (IEnumerable<T>) objList;
+            return values;
         }
 
         public static void SetValue<T>(ref byte[] targetProperty, IEnumerable<T> values)
         {
             if (values == null || !values.Any<T>())
             {
-                targetProperty = (byte[]) null;
+                targetProperty = null;
             }
             else
             {
-                int length1 = Marshal.SizeOf(typeof (T));
-                targetProperty = new byte[values.Count<T>() * length1];
-                int num = 0;
+                int length = Marshal.SizeOf(typeof (T));
+                targetProperty = new byte[values.Count<T>() * length];
+                int offset = 0;
                 foreach (T structure in values)
                 {
-                    byte[] numArray = new byte[length1];
-                    GCHandle gcHandle = GCHandle.Alloc((object) numArray, GCHandleType.Pinned);
+                    byte[] bytes = new byte[length];
+                    GCHandle gcHandle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
                     Marshal.StructureToPtr<T>(structure, gcHandle.AddrOfPinnedObject(), false);
                     gcHandle.Free();
-                    foreach (byte num1 in numArray)
-                        targetProperty[num++] = num1;
+                    foreach (byte b in bytes)
+                        targetProperty[offset++] = b;
                 }
             }
         }

@@ -9,7 +9,7 @@ namespace Selvevel.Food.Shared.Models
     {
         public static CurrentClient Default { get; } = new CurrentClient();
 
-        public IEnumerable<ApplicationFeatureType> Features { get; } = (IEnumerable<ApplicationFeatureType>) Array.Empty<ApplicationFeatureType>();
+        public IEnumerable<ApplicationFeatureType> Features { get; } = Array.Empty<ApplicationFeatureType>();
 
         public string Name { get; set; } = string.Empty;
 
@@ -29,7 +29,7 @@ namespace Selvevel.Food.Shared.Models
                 throw new ArgumentNullException("client");
             this.ClientId = client.ClientId;
             this.Email = client.Email;
-            this.Features = ((IEnumerable<ClientFeatureBinding>) client.Features).Select<ClientFeatureBinding, ApplicationFeatureType>((Func<ClientFeatureBinding, ApplicationFeatureType>) (f => f.Feature)).ToArray<ApplicationFeatureType>();
+            this.Features = client.Features.Select(f => f.Feature).ToArray();
             this.IsWebshopEnabled = client.IsWebshopEnabled;
             this.Name = client.Name;
             this.Database = client.Database;

@@ -43,9 +43,9 @@ namespace Selvevel.Food.Shared.Models
                 {
                     for (int index = 0; index < this.RouteData.Length; index += 8)
                     {
-                        byte[] array1 = ((IEnumerable<byte>)this.RouteData).Skip<byte>(index).Take<byte>(4).ToArray<byte>();
-                        byte[] array2 = ((IEnumerable<byte>)this.RouteData).Skip<byte>(index + 4).Take<byte>(4).ToArray<byte>();
-                        yield return new Point(BitConverter.ToSingle(array1, 0), BitConverter.ToSingle(array2, 0));
+                        byte[] lat = this.RouteData.Skip(index).Take(4).ToArray();
+                        byte[] lng = this.RouteData.Skip(index + 4).Take(4).ToArray();
+                        yield return new Point(BitConverter.ToSingle(lat, 0), BitConverter.ToSingle(lng, 0));
                     }
                 }
             }
@@ -53,7 +53,7 @@ namespace Selvevel.Food.Shared.Models
             {
                 if (value == null)
                 {
-                    this.RouteData = (byte[])null;
+                    this.RouteData = null;
                 }
                 else
                 {
@@ -91,7 +91,7 @@ namespace Selvevel.Food.Shared.Models
 
         public int Checksum { get; private set; }
 
-        public static IReadOnlyCollection<string> ChecksumProperties => (IReadOnlyCollection<string>) new string[11]
+        public static IReadOnlyCollection<string> ChecksumProperties => new string[11]
         {
             "AddressId",
             "Comments",

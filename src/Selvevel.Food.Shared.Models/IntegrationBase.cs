@@ -36,7 +36,7 @@ namespace Selvevel.Food.Shared.Models
         protected IntegrationBase(IntegrationConfiguration integration, IServiceProvider serviceProvider)
           : base(integration, serviceProvider)
         {
-            Settings = JsonSerializer.Deserialize<TSettings>((ReadOnlySpan<byte>) integration.Configuration, new JsonSerializerOptions()
+            Settings = JsonSerializer.Deserialize<TSettings>(integration.Configuration, new JsonSerializerOptions()
             {
                 PropertyNameCaseInsensitive = true
             });

@@ -16,8 +16,8 @@ namespace Selvevel.Food.Shared.Models
 
         public static Expression<Func<T, bool>> Create<T>(string memberName, int keyValue)
         {
-            ParameterExpression left = Expression.Parameter(typeof (T), "entity");
-            return Expression.Lambda<Func<T, bool>>((System.Linq.Expressions.Expression) Expression.Equal((System.Linq.Expressions.Expression) Expression.Property((System.Linq.Expressions.Expression) left, memberName), (System.Linq.Expressions.Expression) Expression.Convert((System.Linq.Expressions.Expression) Expression.Constant((object) keyValue), typeof (int?))), left);
+            ParameterExpression entity = Expression.Parameter(typeof (T), "entity");
+            return Expression.Lambda<Func<T, bool>>(Expression.Equal(Expression.Property(entity, memberName), Expression.Convert(Expression.Constant(keyValue), typeof (int?))), entity);
         }
     }
 }
