@@ -311,20 +311,20 @@ namespace Selvevel.Food.Shared.Models
         private bool hidePriceOnPackingSlip;
         private bool hidePriceInWebshop;
         private string bankAccount;
-        private System.Int32? invoiceCustomerId;
-        private System.Boolean? invoicePackaging;
-        private System.Boolean isBlocked;
-        private System.Boolean isWebshopEnabled = true;
-        private System.String mandateId;
-        private System.DateTime? mandateSignatureDate;
+        private int? invoiceCustomerId;
+        private bool? invoicePackaging;
+        private bool isBlocked;
+        private bool isWebshopEnabled = true;
+        private string mandateId;
+        private DateTime? mandateSignatureDate;
         private PackagingSelectionTypes packagingSelection;
-        private System.Int32? paymentConditionId;
-        private System.Int32? priceListId;
-        private System.Boolean printInvoice = true;
-        private System.Boolean printPackingSlip = true;
-        private System.String route;
-        private System.Boolean sendInvoiceEmail = true;
-        private System.Boolean sendPackingSlipEmail = true;
+        private int? paymentConditionId;
+        private int? priceListId;
+        private bool printInvoice = true;
+        private bool printPackingSlip = true;
+        private string route;
+        private bool sendInvoiceEmail = true;
+        private bool sendPackingSlipEmail = true;
         private TaxStrategy taxStrategy;
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Selvevel.Shared.Enums;
-using Selvevel.Food.Shared.Models;
 using Selvevel.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Selvevel.Shared.Models;
-using Selvevel.Food.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;
 

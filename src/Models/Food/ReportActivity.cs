@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Selvevel.Food.Shared.Models;
 using Selvevel.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;

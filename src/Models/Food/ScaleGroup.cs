@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
-using Selvevel.Food.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;
 

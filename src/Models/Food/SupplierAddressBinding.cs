@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Selvevel.Shared.Enums;
-using Selvevel.Food.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;
 

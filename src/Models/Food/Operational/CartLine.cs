@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Selvevel.Food.Shared.Models;
 using Selvevel.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;

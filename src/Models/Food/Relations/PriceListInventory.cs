@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using Selvevel.Food.Shared.Models;
 using Selvevel.Shared.Models;
 
 namespace Selvevel.Food.Shared.Models;
